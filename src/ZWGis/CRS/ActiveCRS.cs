@@ -3,6 +3,7 @@ using System;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.ApplicationServices;
 using ZwSoft.ZwCAD.Runtime;
+using Core = ZwSoft.ZwCAD.ApplicationServices.Core;
 
 namespace ZW_CRS {
     using ZWLibrary;

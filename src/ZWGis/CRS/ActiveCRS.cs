@@ -24,8 +24,7 @@ namespace ZW_CRS {
                 if(!e.MoveNext())
                     return null;
                 int epsg = Convert.ToInt32(e.Current.Value);
-                ProjectionInfo crs = DotSpatial.Projections.ProjectionInfo.FromEpsgCode(epsg);
-                return crs;
+                return ProjectionInfo.FromEpsgCode(epsg);
             }
             set
             {
@@ -49,7 +48,7 @@ namespace ZW_CRS {
                 using (Transaction tr = db.TransactionManager.StartTransaction())
                 {
                     using (BlockTable bt = db.BlockTableId.GetObject(OpenMode.ForRead) as BlockTable)
-                    using (BlockTableRecord btr = (BlockTableRecord)((ZwSoft.ZwCAD.DatabaseServices.SymbolTable)bt)[BlockTableRecord.ModelSpace].GetObject(OpenMode.ForRead))
+                    using (BlockTableRecord btr = (BlockTableRecord)bt[BlockTableRecord.ModelSpace].GetObject(OpenMode.ForRead))
                     {
                         retval = btr.ObjectId;
                     }
